@@ -260,7 +260,7 @@ namespace MyThemesManager
             ElencoTemi.Items.Clear();
             // Scans the whole device from the root, so startup time grows with the number of
             // folders.
-            SearchDirectory("\\", "*.tsk");
+            SearchDirectory(Directory.GetCurrentDirectory(), "*.tsk");
 			//Aggiunta a mano del tema di default
 			ListViewItem itm=new ListViewItem();
 			itm.Text="Predefinito";
@@ -324,9 +324,9 @@ namespace MyThemesManager
 		/// </summary>
 		void CancellaImmagini()
 		{
-			foreach(string file in Directory.GetFiles("\\Windows\\","stwat*") )
+			foreach(string file in Directory.GetFiles("Windows/","stwat*") )
 				File.Delete(file.ToString());
-			foreach(string file in Directory.GetFiles("\\Windows\\","tdywa*") )
+			foreach(string file in Directory.GetFiles("Windows/","tdywa*") )
 				File.Delete(file.ToString());
 		}
 		/// <summary>
@@ -409,7 +409,7 @@ namespace MyThemesManager
         {
             // The theme is copied to a fixed path first, so a leftover from a previous run has to
             // be cleared, with read-only removed so the delete can succeed.
-            string tms="\\Windows\\MyTempTheme.tsk";
+            string tms="Windows/MyTempTheme.tsk";
             if(File.Exists(tms))
             {
                 FileInfo fs=new FileInfo(tms);
@@ -436,7 +436,7 @@ namespace MyThemesManager
             Process p=new Process();
             // Runs wceload silently on the temporary copy and waits for it to finish before the
             // file is deleted.
-            p.StartInfo.FileName="\\Windows\\wceload.exe";
+            p.StartInfo.FileName="Windows/wceload.exe";
             p.StartInfo.Arguments="/safe /noui /nouninstall /noaskdest /delete 0 "+tms;
             p.Start();
             p.WaitForExit();
