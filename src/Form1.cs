@@ -383,6 +383,7 @@ namespace MyThemesManager
                         // The false argument keeps this from throwing when no Skin value is set.
                         cU.DeleteValue("Skin", false);
                         cU.SetValue("UseStartImage", (object)1);
+                        cU.Close();
 
                         // Every colour value except "restriction" is removed, so the colours go
                         // back to the system default.
@@ -393,6 +394,7 @@ namespace MyThemesManager
                             if(rs.ToLower()!="restriction")
                         cU2.DeleteValue(rs);
                         }
+                        cU2.Close();
                         // Broadcasting WM_WININICHANGE tells running programs to reload their
                         // colours; the same call is used after installing and from the Extra menu.
                         SendMessage((IntPtr)HWND_BROADCAST,WM_WININICHANGE,242,0);
@@ -432,6 +434,7 @@ namespace MyThemesManager
             RegistryKey cU;
             cU = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Today", true);
             cU.DeleteValue("UseStartImage", false);
+            cU.Close();
             //Installa tema
             Process p=new Process();
             // Runs wceload silently on the temporary copy and waits for it to finish before the
@@ -480,7 +483,8 @@ namespace MyThemesManager
 					// The new path keeps the original folder and extension; only the name part
 					// comes from the dialog.
 					string np=Path.GetDirectoryName(ElencoTemi.Items[ElencoTemi.SelectedIndices[0]].SubItems[2].Text)+"\\"+rm.nuovonome.Text.ToString()+Path.GetExtension(ElencoTemi.Items[ElencoTemi.SelectedIndices[0]].SubItems[2].Text);
-					if(File.Exists(np))
+					// A name that differs only in case is the same file where names ignore case.
+					if(File.Exists(np) && String.Compare(rm.nuovonome.Text.ToString(),ElencoTemi.Items[ElencoTemi.SelectedIndices[0]].SubItems[0].Text,true)!=0)
 					{
 						DialogResult dr=MessageBox.Show("Esiste già un file con lo stesso nome. Sovrascriverlo?","MyThemesManager",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button2);
 						if(dr==DialogResult.Yes)
@@ -504,10 +508,15 @@ namespace MyThemesManager
 					}
 					else
 					{
-						// Unlike the overwrite branch, an exception from this move is not caught
-						// here.
-						File.Move(ElencoTemi.Items[ElencoTemi.SelectedIndices[0]].SubItems[2].Text,np);
-						Cerca();
+						try
+						{
+							File.Move(ElencoTemi.Items[ElencoTemi.SelectedIndices[0]].SubItems[2].Text,np);
+							Cerca();
+						}
+						catch(Exception)
+						{
+							MessageBox.Show("Impossibile rinominare il tema");
+						}
 					}
 					
 

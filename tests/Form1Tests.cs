@@ -206,6 +206,17 @@ public class Form1Tests : IDisposable
 	}
 
 	[Fact]
+	public void RenamingAThemeThatHasGoneSaysSo()
+	{
+		Tema("Temi/Blu.tsk", 1536);
+		Avvia();
+		File.Delete(Device("Temi/Blu.tsk"));
+		Riga("Blu").Selected = true;
+		Assert.Equal(new[] { "Rinomina", "Impossibile rinominare il tema" },
+			Clicca(Voce("Tema", "Rinomina").PerformClick, Premi("button3", "Verde"), Risposta(DialogResult.OK)));
+	}
+
+	[Fact]
 	public void DeletesOnlyWhenAnsweredYes()
 	{
 		Tema("Temi/Blu.tsk", 1536);
