@@ -41,10 +41,10 @@ namespace MyThemesManager
 		private System.Windows.Forms.MenuItem ExtraAggiornaLista;
 		private System.Windows.Forms.MenuItem ExtraAggiornaSistema;
 		private System.Windows.Forms.MenuItem MenuPrincipaleTema;
-		private System.Windows.Forms.MenuItem menuItem1;
-		private System.Windows.Forms.MenuItem menuItem2;
-		private System.Windows.Forms.MenuItem menuItem3;
-		private System.Windows.Forms.MenuItem menuItem4;
+		private System.Windows.Forms.MenuItem MenuPrincipaleTemaAttiva;
+		private System.Windows.Forms.MenuItem MenuPrincipaleTemaSeparatore1;
+		private System.Windows.Forms.MenuItem MenuPrincipaleTemaRinomina;
+		private System.Windows.Forms.MenuItem MenuPrincipaleTemaCancella;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -70,10 +70,10 @@ namespace MyThemesManager
 			this.MenuPrincipaleMenuInformazioni = new System.Windows.Forms.MenuItem();
 			this.MenuPrincipaleMenuEsci = new System.Windows.Forms.MenuItem();
 			this.MenuPrincipaleTema = new System.Windows.Forms.MenuItem();
-			this.menuItem1 = new System.Windows.Forms.MenuItem();
-			this.menuItem2 = new System.Windows.Forms.MenuItem();
-			this.menuItem3 = new System.Windows.Forms.MenuItem();
-			this.menuItem4 = new System.Windows.Forms.MenuItem();
+			this.MenuPrincipaleTemaAttiva = new System.Windows.Forms.MenuItem();
+			this.MenuPrincipaleTemaSeparatore1 = new System.Windows.Forms.MenuItem();
+			this.MenuPrincipaleTemaRinomina = new System.Windows.Forms.MenuItem();
+			this.MenuPrincipaleTemaCancella = new System.Windows.Forms.MenuItem();
 			this.MenuPrincipaleExtra = new System.Windows.Forms.MenuItem();
 			this.ExtraAggiornaLista = new System.Windows.Forms.MenuItem();
 			this.ExtraAggiornaSistema = new System.Windows.Forms.MenuItem();
@@ -155,30 +155,30 @@ namespace MyThemesManager
 			// 
 			// MenuPrincipaleTema
 			// 
-			this.MenuPrincipaleTema.MenuItems.Add(this.menuItem1);
-			this.MenuPrincipaleTema.MenuItems.Add(this.menuItem2);
-			this.MenuPrincipaleTema.MenuItems.Add(this.menuItem3);
-			this.MenuPrincipaleTema.MenuItems.Add(this.menuItem4);
+			this.MenuPrincipaleTema.MenuItems.Add(this.MenuPrincipaleTemaAttiva);
+			this.MenuPrincipaleTema.MenuItems.Add(this.MenuPrincipaleTemaSeparatore1);
+			this.MenuPrincipaleTema.MenuItems.Add(this.MenuPrincipaleTemaRinomina);
+			this.MenuPrincipaleTema.MenuItems.Add(this.MenuPrincipaleTemaCancella);
 			this.MenuPrincipaleTema.Text = "Tema";
 			// 
-			// menuItem1
+			// MenuPrincipaleTemaAttiva
 			// 
-			this.menuItem1.Text = "Attiva";
-			this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
+			this.MenuPrincipaleTemaAttiva.Text = "Attiva";
+			this.MenuPrincipaleTemaAttiva.Click += new System.EventHandler(this.MenuPrincipaleTemaAttiva_Click);
 			// 
-			// menuItem2
+			// MenuPrincipaleTemaSeparatore1
 			// 
-			this.menuItem2.Text = "-";
+			this.MenuPrincipaleTemaSeparatore1.Text = "-";
 			// 
-			// menuItem3
+			// MenuPrincipaleTemaRinomina
 			// 
-			this.menuItem3.Text = "Rinomina";
-			this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click);
+			this.MenuPrincipaleTemaRinomina.Text = "Rinomina";
+			this.MenuPrincipaleTemaRinomina.Click += new System.EventHandler(this.MenuPrincipaleTemaRinomina_Click);
 			// 
-			// menuItem4
+			// MenuPrincipaleTemaCancella
 			// 
-			this.menuItem4.Text = "Cancella";
-			this.menuItem4.Click += new System.EventHandler(this.menuItem4_Click);
+			this.MenuPrincipaleTemaCancella.Text = "Cancella";
+			this.MenuPrincipaleTemaCancella.Click += new System.EventHandler(this.MenuPrincipaleTemaCancella_Click);
 			// 
 			// MenuPrincipaleExtra
 			// 
@@ -596,17 +596,17 @@ namespace MyThemesManager
 			SendMessage((IntPtr)HWND_BROADCAST,WM_WININICHANGE,242,0);
 		}
 
-		private void menuItem1_Click(object sender, System.EventArgs e)
+		private void MenuPrincipaleTemaAttiva_Click(object sender, System.EventArgs e)
 		{
 			ApplicaTemaMain();
 		}
 
-		private void menuItem3_Click(object sender, System.EventArgs e)
+		private void MenuPrincipaleTemaRinomina_Click(object sender, System.EventArgs e)
 		{
 			RinominaTema();
 		}
 
-		private void menuItem4_Click(object sender, System.EventArgs e)
+		private void MenuPrincipaleTemaCancella_Click(object sender, System.EventArgs e)
 		{
 			CancellaTema();
 		}
