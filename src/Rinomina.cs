@@ -12,11 +12,11 @@ namespace MyThemesManager
 	class Rinomina : System.Windows.Forms.Form
 	{
 		private System.ComponentModel.IContainer components;
-		public System.Windows.Forms.Button button2;
-		public System.Windows.Forms.Button button3;
+		public System.Windows.Forms.Button BottoneAnnulla;
+		public System.Windows.Forms.Button BottoneOK;
 		public System.Windows.Forms.TextBox nuovonome;
-		public System.Windows.Forms.Label label2;
-		public System.Windows.Forms.Label label1;
+		public System.Windows.Forms.Label TitoloNuovoNome;
+		public System.Windows.Forms.Label TitoloTemaSelezionato;
 		public System.Windows.Forms.Label nometemaselezionato;
 		private Microsoft.WindowsCE.Forms.InputPanel inputPanel1;
 		private System.Windows.Forms.MainMenu mainMenu1;
@@ -35,33 +35,33 @@ namespace MyThemesManager
 
 		public void InitializeComponent()
 		{
-			this.button2 = new System.Windows.Forms.Button();
-			this.button3 = new System.Windows.Forms.Button();
+			this.BottoneAnnulla = new System.Windows.Forms.Button();
+			this.BottoneOK = new System.Windows.Forms.Button();
 			this.nuovonome = new System.Windows.Forms.TextBox();
-			this.label2 = new System.Windows.Forms.Label();
-			this.label1 = new System.Windows.Forms.Label();
+			this.TitoloNuovoNome = new System.Windows.Forms.Label();
+			this.TitoloTemaSelezionato = new System.Windows.Forms.Label();
 			this.nometemaselezionato = new System.Windows.Forms.Label();
 			this.inputPanel1 = new Microsoft.WindowsCE.Forms.InputPanel();
 			this.mainMenu1 = new System.Windows.Forms.MainMenu();
 			this.SuspendLayout();
 			// 
-			// button2
+			// BottoneAnnulla
 			// 
-			this.button2.Location = new System.Drawing.Point(126, 93);
-			this.button2.Name = "button2";
-			this.button2.Size = new System.Drawing.Size(111, 53);
-			this.button2.TabIndex = 3;
-			this.button2.Text = "Annulla";
-			this.button2.Click += new System.EventHandler(this.button2_Click);
+			this.BottoneAnnulla.Location = new System.Drawing.Point(126, 93);
+			this.BottoneAnnulla.Name = "BottoneAnnulla";
+			this.BottoneAnnulla.Size = new System.Drawing.Size(111, 53);
+			this.BottoneAnnulla.TabIndex = 3;
+			this.BottoneAnnulla.Text = "Annulla";
+			this.BottoneAnnulla.Click += new System.EventHandler(this.BottoneAnnulla_Click);
 			// 
-			// button3
+			// BottoneOK
 			// 
-			this.button3.Location = new System.Drawing.Point(3, 93);
-			this.button3.Name = "button3";
-			this.button3.Size = new System.Drawing.Size(117, 53);
-			this.button3.TabIndex = 2;
-			this.button3.Text = "OK";
-			this.button3.Click += new System.EventHandler(this.button3_Click);
+			this.BottoneOK.Location = new System.Drawing.Point(3, 93);
+			this.BottoneOK.Name = "BottoneOK";
+			this.BottoneOK.Size = new System.Drawing.Size(117, 53);
+			this.BottoneOK.TabIndex = 2;
+			this.BottoneOK.Text = "OK";
+			this.BottoneOK.Click += new System.EventHandler(this.BottoneOK_Click);
 			// 
 			// nuovonome
 			// 
@@ -70,21 +70,21 @@ namespace MyThemesManager
 			this.nuovonome.Size = new System.Drawing.Size(234, 21);
 			this.nuovonome.TabIndex = 1;
 			// 
-			// label2
+			// TitoloNuovoNome
 			// 
-			this.label2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
-			this.label2.Location = new System.Drawing.Point(3, 43);
-			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(234, 20);
-			this.label2.Text = "Nuovo Nome:";
+			this.TitoloNuovoNome.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
+			this.TitoloNuovoNome.Location = new System.Drawing.Point(3, 43);
+			this.TitoloNuovoNome.Name = "TitoloNuovoNome";
+			this.TitoloNuovoNome.Size = new System.Drawing.Size(234, 20);
+			this.TitoloNuovoNome.Text = "Nuovo Nome:";
 			// 
-			// label1
+			// TitoloTemaSelezionato
 			// 
-			this.label1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
-			this.label1.Location = new System.Drawing.Point(3, 3);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(234, 20);
-			this.label1.Text = "Tema Selezionato:";
+			this.TitoloTemaSelezionato.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
+			this.TitoloTemaSelezionato.Location = new System.Drawing.Point(3, 3);
+			this.TitoloTemaSelezionato.Name = "TitoloTemaSelezionato";
+			this.TitoloTemaSelezionato.Size = new System.Drawing.Size(234, 20);
+			this.TitoloTemaSelezionato.Text = "Tema Selezionato:";
 			// 
 			// nometemaselezionato
 			// 
@@ -100,11 +100,11 @@ namespace MyThemesManager
 			this.ClientSize = new System.Drawing.Size(240, 268);
 			this.ControlBox = false;
 			this.Controls.Add(this.nometemaselezionato);
-			this.Controls.Add(this.label1);
-			this.Controls.Add(this.label2);
+			this.Controls.Add(this.TitoloTemaSelezionato);
+			this.Controls.Add(this.TitoloNuovoNome);
 			this.Controls.Add(this.nuovonome);
-			this.Controls.Add(this.button2);
-			this.Controls.Add(this.button3);
+			this.Controls.Add(this.BottoneAnnulla);
+			this.Controls.Add(this.BottoneOK);
 			this.Menu = this.mainMenu1;
 			this.MinimizeBox = false;
 			this.Name = "Rinomina";
@@ -123,7 +123,7 @@ namespace MyThemesManager
 		/// Strips the characters that are illegal in file names, because the text becomes a file
 		/// name when the caller renames the theme.
 		/// </summary>
-		private void button3_Click(object sender, System.EventArgs e)
+		private void BottoneOK_Click(object sender, System.EventArgs e)
 		{
             string ret = nuovonome.Text.ToString();
             // Removing rather than replacing means a name made only of these characters ends up
@@ -147,7 +147,7 @@ namespace MyThemesManager
 			inputPanel1.Enabled=true;
 		}
 
-		private void button2_Click(object sender, System.EventArgs e)
+		private void BottoneAnnulla_Click(object sender, System.EventArgs e)
 		{
             inputPanel1.Enabled = false;
             Close();

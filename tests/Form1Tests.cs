@@ -174,7 +174,7 @@ public class Form1Tests : IDisposable
 		Tema("Temi/Blu.tsk", 1536);
 		Avvia();
 		Riga("Blu").Selected = true;
-		Assert.Equal(new[] { "Rinomina" }, Clicca(Voce(Elenco.ContextMenu.MenuItems, "Rinomina").PerformClick, Premi("button3", "Ver<de>")));
+		Assert.Equal(new[] { "Rinomina" }, Clicca(Voce(Elenco.ContextMenu.MenuItems, "Rinomina").PerformClick, Premi("BottoneOK", "Ver<de>")));
 		Assert.Equal(new[] { "Verde.tsk" }, Directory.GetFiles(Device("Temi")).Select(Path.GetFileName));
 		Assert.Equal(new[] { "Verde", "1.5 Kb" }, Righe[0]);
 	}
@@ -186,7 +186,7 @@ public class Form1Tests : IDisposable
 		Avvia();
 		Riga("Blu").Selected = true;
 		Assert.Equal(new[] { "Rinomina", "Inserire un nome", "Rinomina" },
-			Clicca(Voce("Tema", "Rinomina").PerformClick, Premi("button3", "<:*?>"), Risposta(DialogResult.OK), Premi("button2")));
+			Clicca(Voce("Tema", "Rinomina").PerformClick, Premi("BottoneOK", "<:*?>"), Risposta(DialogResult.OK), Premi("BottoneAnnulla")));
 		Assert.Equal(new[] { "Blu.tsk" }, Directory.GetFiles(Device("Temi")).Select(Path.GetFileName));
 	}
 
@@ -200,7 +200,7 @@ public class Form1Tests : IDisposable
 		Avvia();
 		Riga("Blu").Selected = true;
 		Assert.Equal(new[] { "Rinomina", "Esiste già un file con lo stesso nome. Sovrascriverlo?" },
-			Clicca(Voce("Tema", "Rinomina").PerformClick, Premi("button3", "Rosso"), Risposta(risposta)));
+			Clicca(Voce("Tema", "Rinomina").PerformClick, Premi("BottoneOK", "Rosso"), Risposta(risposta)));
 		Assert.Equal(risposta == DialogResult.No, File.Exists(Device("Temi/Blu.tsk")));
 		Assert.Equal(dimensioneRosso, new FileInfo(Device("Temi/Rosso.tsk")).Length);
 	}
@@ -213,7 +213,7 @@ public class Form1Tests : IDisposable
 		File.Delete(Device("Temi/Blu.tsk"));
 		Riga("Blu").Selected = true;
 		Assert.Equal(new[] { "Rinomina", "Impossibile rinominare il tema" },
-			Clicca(Voce("Tema", "Rinomina").PerformClick, Premi("button3", "Verde"), Risposta(DialogResult.OK)));
+			Clicca(Voce("Tema", "Rinomina").PerformClick, Premi("BottoneOK", "Verde"), Risposta(DialogResult.OK)));
 	}
 
 	[Fact]
