@@ -14,11 +14,11 @@ namespace MyThemesManager
 		private System.Windows.Forms.Label TitoloPrg;
 		private System.Windows.Forms.Label TitoloSito;
 		private System.Windows.Forms.Label TitoloMail;
-		private System.Windows.Forms.Button BottoneMostra;
-		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.Label label3;
-		private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.Button BottoneChiudi;
+		private System.Windows.Forms.Label TitoloAutore;
+		private System.Windows.Forms.Label NomeAutore;
+		private System.Windows.Forms.Label IndirizzoMail;
+		private System.Windows.Forms.Label IndirizzoSito;
 		private System.Windows.Forms.PictureBox IconaProgramma;
 
 		protected override void Dispose(bool disposing)
@@ -37,11 +37,11 @@ namespace MyThemesManager
 			this.TitoloPrg = new System.Windows.Forms.Label();
 			this.TitoloSito = new System.Windows.Forms.Label();
 			this.TitoloMail = new System.Windows.Forms.Label();
-			this.BottoneMostra = new System.Windows.Forms.Button();
-			this.label1 = new System.Windows.Forms.Label();
-			this.label2 = new System.Windows.Forms.Label();
-			this.label3 = new System.Windows.Forms.Label();
-			this.label4 = new System.Windows.Forms.Label();
+			this.BottoneChiudi = new System.Windows.Forms.Button();
+			this.TitoloAutore = new System.Windows.Forms.Label();
+			this.NomeAutore = new System.Windows.Forms.Label();
+			this.IndirizzoMail = new System.Windows.Forms.Label();
+			this.IndirizzoSito = new System.Windows.Forms.Label();
 			this.IconaProgramma = new System.Windows.Forms.PictureBox();
 			this.SuspendLayout();
 			// 
@@ -79,43 +79,43 @@ namespace MyThemesManager
 			this.TitoloMail.Size = new System.Drawing.Size(66, 19);
 			this.TitoloMail.Text = "Email:";
 			// 
-			// BottoneMostra
+			// BottoneChiudi
 			// 
-			this.BottoneMostra.Location = new System.Drawing.Point(3, 242);
-			this.BottoneMostra.Name = "BottoneMostra";
-			this.BottoneMostra.Size = new System.Drawing.Size(234, 49);
-			this.BottoneMostra.TabIndex = 17;
-			this.BottoneMostra.Text = "Chiudi";
-			this.BottoneMostra.Click += new System.EventHandler(this.BottoneMostra_Click_1);
+			this.BottoneChiudi.Location = new System.Drawing.Point(3, 242);
+			this.BottoneChiudi.Name = "BottoneChiudi";
+			this.BottoneChiudi.Size = new System.Drawing.Size(234, 49);
+			this.BottoneChiudi.TabIndex = 17;
+			this.BottoneChiudi.Text = "Chiudi";
+			this.BottoneChiudi.Click += new System.EventHandler(this.BottoneChiudi_Click);
 			// 
-			// label1
+			// TitoloAutore
 			// 
-			this.label1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
-			this.label1.Location = new System.Drawing.Point(3, 59);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(66, 19);
-			this.label1.Text = "Autore:";
+			this.TitoloAutore.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
+			this.TitoloAutore.Location = new System.Drawing.Point(3, 59);
+			this.TitoloAutore.Name = "TitoloAutore";
+			this.TitoloAutore.Size = new System.Drawing.Size(66, 19);
+			this.TitoloAutore.Text = "Autore:";
 			// 
-			// label2
+			// NomeAutore
 			// 
-			this.label2.Location = new System.Drawing.Point(3, 78);
-			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(234, 19);
-			this.label2.Text = "Autore Esempio (Sito Esempio)";
+			this.NomeAutore.Location = new System.Drawing.Point(3, 78);
+			this.NomeAutore.Name = "NomeAutore";
+			this.NomeAutore.Size = new System.Drawing.Size(234, 19);
+			this.NomeAutore.Text = "Autore Esempio (Sito Esempio)";
 			// 
-			// label3
+			// IndirizzoMail
 			// 
-			this.label3.Location = new System.Drawing.Point(3, 131);
-			this.label3.Name = "label3";
-			this.label3.Size = new System.Drawing.Size(234, 20);
-			this.label3.Text = "autore@esempio.example";
+			this.IndirizzoMail.Location = new System.Drawing.Point(3, 131);
+			this.IndirizzoMail.Name = "IndirizzoMail";
+			this.IndirizzoMail.Size = new System.Drawing.Size(234, 20);
+			this.IndirizzoMail.Text = "autore@esempio.example";
 			// 
-			// label4
+			// IndirizzoSito
 			// 
-			this.label4.Location = new System.Drawing.Point(3, 179);
-			this.label4.Name = "label4";
-			this.label4.Size = new System.Drawing.Size(234, 20);
-			this.label4.Text = "http://esempio.example";
+			this.IndirizzoSito.Location = new System.Drawing.Point(3, 179);
+			this.IndirizzoSito.Name = "IndirizzoSito";
+			this.IndirizzoSito.Size = new System.Drawing.Size(234, 20);
+			this.IndirizzoSito.Text = "http://esempio.example";
 			// 
 			// IconaProgramma
 			// 
@@ -133,11 +133,11 @@ namespace MyThemesManager
 			this.AutoScroll = true;
 			this.ClientSize = new System.Drawing.Size(240, 294);
 			this.Controls.Add(this.IconaProgramma);
-			this.Controls.Add(this.label4);
-			this.Controls.Add(this.label3);
-			this.Controls.Add(this.label2);
-			this.Controls.Add(this.label1);
-			this.Controls.Add(this.BottoneMostra);
+			this.Controls.Add(this.IndirizzoSito);
+			this.Controls.Add(this.IndirizzoMail);
+			this.Controls.Add(this.NomeAutore);
+			this.Controls.Add(this.TitoloAutore);
+			this.Controls.Add(this.BottoneChiudi);
 			this.Controls.Add(this.TitoloSito);
 			this.Controls.Add(this.TitoloMail);
 			this.Controls.Add(this.VersionePrg);
@@ -155,7 +155,7 @@ namespace MyThemesManager
 		/// <summary>
 		/// Closing returns control from the ShowDialog call in the main form.
 		/// </summary>
-		private void BottoneMostra_Click_1(object sender, System.EventArgs e)
+		private void BottoneChiudi_Click(object sender, System.EventArgs e)
 		{
 			Close();
 		}

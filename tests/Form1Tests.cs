@@ -278,7 +278,7 @@ public class Form1Tests : IDisposable
 		Assert.Equal(new[] { "About" }, Clicca(Voce("Menu", "Informazioni").PerformClick, f =>
 		{
 			immagine = ((PictureBox)f.Controls["IconaProgramma"]).Image.Size;
-			Premi("BottoneMostra")(f);
+			Premi("BottoneChiudi")(f);
 		}));
 		Assert.Equal(new Size(58, 58), immagine);
 	}
