@@ -325,9 +325,9 @@ namespace MyThemesManager
 		void CancellaImmagini()
 		{
 			foreach(string file in Directory.GetFiles("Windows/","stwat*") )
-				File.Delete(file.ToString());
+				File.Delete(file);
 			foreach(string file in Directory.GetFiles("Windows/","tdywa*") )
-				File.Delete(file.ToString());
+				File.Delete(file);
 		}
 		/// <summary>
 		/// Returns 0 when nothing valid is selected (after showing a message), 1 for a theme file,
@@ -382,14 +382,13 @@ namespace MyThemesManager
                         cU = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Today", true);
                         // The false argument keeps this from throwing when no Skin value is set.
                         cU.DeleteValue("Skin", false);
-                        cU.SetValue("UseStartImage", (object)1);
+                        cU.SetValue("UseStartImage", 1);
                         cU.Close();
 
                         // Every colour value except "restriction" is removed, so the colours go
                         // back to the system default.
                         Microsoft.Win32.RegistryKey cU2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Color", true);
-                        string[] vals=cU2.GetValueNames();
-                        foreach(string rs in vals)
+                        foreach(string rs in cU2.GetValueNames())
                         {
                             if(rs.ToLower()!="restriction")
                         cU2.DeleteValue(rs);
@@ -478,13 +477,13 @@ namespace MyThemesManager
 				rm.nuovonome.Text=ElencoTemi.Items[ElencoTemi.SelectedIndices[0]].SubItems[0].Text;
                 rm.ShowDialog();
 				// Nothing is done when the dialog was cancelled or the name did not change.
-				if(rm.rinomina && rm.nuovonome.Text.ToString()!=ElencoTemi.Items[ElencoTemi.SelectedIndices[0]].SubItems[0].Text)
+				if(rm.rinomina && rm.nuovonome.Text!=ElencoTemi.Items[ElencoTemi.SelectedIndices[0]].SubItems[0].Text)
 				{
 					// The new path keeps the original folder and extension; only the name part
 					// comes from the dialog.
-					string np=Path.GetDirectoryName(ElencoTemi.Items[ElencoTemi.SelectedIndices[0]].SubItems[2].Text)+"\\"+rm.nuovonome.Text.ToString()+Path.GetExtension(ElencoTemi.Items[ElencoTemi.SelectedIndices[0]].SubItems[2].Text);
+					string np=Path.GetDirectoryName(ElencoTemi.Items[ElencoTemi.SelectedIndices[0]].SubItems[2].Text)+"\\"+rm.nuovonome.Text+Path.GetExtension(ElencoTemi.Items[ElencoTemi.SelectedIndices[0]].SubItems[2].Text);
 					// A name that differs only in case is the same file where names ignore case.
-					if(File.Exists(np) && String.Compare(rm.nuovonome.Text.ToString(),ElencoTemi.Items[ElencoTemi.SelectedIndices[0]].SubItems[0].Text,true)!=0)
+					if(File.Exists(np) && String.Compare(rm.nuovonome.Text,ElencoTemi.Items[ElencoTemi.SelectedIndices[0]].SubItems[0].Text,true)!=0)
 					{
 						DialogResult dr=MessageBox.Show("Esiste già un file con lo stesso nome. Sovrascriverlo?","MyThemesManager",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button2);
 						if(dr==DialogResult.Yes)

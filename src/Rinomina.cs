@@ -125,7 +125,7 @@ namespace MyThemesManager
 		/// </summary>
 		private void BottoneOK_Click(object sender, System.EventArgs e)
 		{
-            string ret = nuovonome.Text.ToString();
+            string ret = nuovonome.Text;
             // Removing rather than replacing means a name made only of these characters ends up
             // empty and is rejected below.
             ret = ret.Replace("\"", "").Replace("<", "").Replace(">", "").Replace("|", "").Replace("\\", "").Replace("/", "").Replace(":", "").Replace("*", "").Replace("?", "");
